@@ -139,6 +139,11 @@ namespace Grobplanung
             }    
         }
 
+        private void mnuBeenden_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+
         private void AddDVGroupDescriptor(GridViewDataControl pControl, String pMember)
         {
             GroupDescriptor gd = new GroupDescriptor();

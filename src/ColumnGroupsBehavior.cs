@@ -41,8 +41,8 @@ namespace Grobplanung
 
         void AssociatedObject_DataLoaded(object sender, EventArgs e)
         {
-            // DataLoaded can fire again on each reload, and every call adds another
-            // SecondaryHeader.
+            // DataLoaded fires again on each reload, so the SecondaryHeader is placed once only.
+            this.AssociatedObject.DataLoaded -= AssociatedObject_DataLoaded;
             PlaceSecondaryHeader();
         }
 

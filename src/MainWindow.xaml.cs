@@ -39,6 +39,9 @@ namespace Grobplanung
             // Produktionstage
             _Produktionstage = new ObservableCollection<Produktionstage>();
 
+            // One Random for all days, since instances created close in time share a seed.
+            Random r = new Random();
+
             // 1000 production days count back from today, each with one cost centre.
             for (int itag = 0; itag < 1000; itag++)
             {
@@ -68,9 +71,6 @@ namespace Grobplanung
                 ausp.Differenzen.Sollzeit = 12;
                 ausp.Differenzen.Volumen = 1;
 
-                // A new Random is created for every day, so instances created close in time can
-                // share a seed and repeat the same Auslastung.
-                Random r = new Random();
                 ausp.Differenzen.Auslastung = r.Next(1, 100);
 
                 ausp.Kapazitaeten.QM = 0.30;

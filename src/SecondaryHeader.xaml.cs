@@ -24,6 +24,9 @@ namespace Grobplanung
 
         void SecondaryHeader_Loaded(object sender, RoutedEventArgs e)
         {
+            // Loaded fires again after each unload; columns, borders and handlers are set up once.
+            this.Loaded -= SecondaryHeader_Loaded;
+
             // Get the header row of the grid view
             GridViewHeaderRow gridViewHeaderRow = (GridViewHeaderRow)ParentGridView.ChildrenOfType<GridViewHeaderRow>().FirstOrDefault();
 

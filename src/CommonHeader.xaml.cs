@@ -18,7 +18,6 @@ namespace Grobplanung
         public CommonHeader()
         {
             InitializeComponent();
-            InitializeComponent();
             // The control is its own DataContext, so the XAML binding to Caption reads this
             // dependency property.
             this.DataContext = this;

@@ -53,7 +53,7 @@ namespace Grobplanung
         private void PlaceSecondaryHeader()
         {
             SecondaryHeader decorativeHeader = new SecondaryHeader();
-            decorativeHeader.ParentGridView = this.AssociatedObject as RadGridView;
+            decorativeHeader.ParentGridView = this.AssociatedObject;
 
             // The grid template part name is looked up exactly as written. If it is not found,
             // FirstOrDefault returns null and the next line throws.

@@ -28,7 +28,7 @@ namespace Grobplanung
             this.Loaded -= SecondaryHeader_Loaded;
 
             // Get the header row of the grid view
-            GridViewHeaderRow gridViewHeaderRow = (GridViewHeaderRow)ParentGridView.ChildrenOfType<GridViewHeaderRow>().FirstOrDefault();
+            GridViewHeaderRow gridViewHeaderRow = ParentGridView.ChildrenOfType<GridViewHeaderRow>().FirstOrDefault();
 
             // Get the scroll viewer of the grid view, to be able to bind it to this header
             var scroller = ParentGridView.ChildrenOfType<GridViewScrollViewer>().FirstOrDefault();
@@ -46,7 +46,7 @@ namespace Grobplanung
 
             // The indent matches the header row's indent cells, so the first column lines up with
             // the grid columns.
-            PART_SpecialIndentPresenter.IndentLevel = ParentGridView.ChildrenOfType<GridViewHeaderRow>()[0].ChildrenOfType<IndentPresenter>().Count;
+            PART_SpecialIndentPresenter.IndentLevel = gridViewHeaderRow.ChildrenOfType<IndentPresenter>().Count;
 
             this.ParentGridView.GroupDescriptors.CollectionChanged += new NotifyCollectionChangedEventHandler(GroupDescriptors_CollectionChanged);
         }

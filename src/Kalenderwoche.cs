@@ -18,19 +18,18 @@ namespace Grobplanung
         /// Uses the current culture's week rule and first day of the week, so the result depends on
         /// the machine's locale.
         /// </summary>
-        public static Kalenderwoche GetKalenderwoche1(DateTime date)
+        public static Kalenderwoche GetKalenderwoche(DateTime date)
         {
             CultureInfo ci = CultureInfo.CurrentCulture;
             Calendar cal = ci.Calendar;
 
-            Int32 week;
-            week = cal.GetWeekOfYear(date, ci.DateTimeFormat.CalendarWeekRule, ci.DateTimeFormat.FirstDayOfWeek);
+            Int32 week = cal.GetWeekOfYear(date, ci.DateTimeFormat.CalendarWeekRule, ci.DateTimeFormat.FirstDayOfWeek);
             // A week 53 that is really week 1 of the next year: one week later falls in week 2.
             if (week > 52)
             {
                 date = date.AddDays(7);
-                Int32 temp = cal.GetWeekOfYear(date, ci.DateTimeFormat.CalendarWeekRule, ci.DateTimeFormat.FirstDayOfWeek);
-                if (temp == 2)
+                Int32 nextWeek = cal.GetWeekOfYear(date, ci.DateTimeFormat.CalendarWeekRule, ci.DateTimeFormat.FirstDayOfWeek);
+                if (nextWeek == 2)
                     week = 1;
             }
 
@@ -42,9 +41,7 @@ namespace Grobplanung
             if (week >= 52 && date.Month == 1)
                 year--;
 
-            Kalenderwoche kw = new Kalenderwoche(year, week);
-
-            return kw;
+            return new Kalenderwoche(year, week);
         }
 
 

@@ -97,7 +97,7 @@ namespace Grobplanung
                 
                 // Produktionstag ermitteln
                 produktionstag.Produktionstag = DateTime.Now.AddDays(itag * -1);
-                Kalenderwoche kw = Kalenderwoche.GetKalenderwoche1(produktionstag.Produktionstag);
+                Kalenderwoche kw = Kalenderwoche.GetKalenderwoche(produktionstag.Produktionstag);
                 produktionstag.Kalenderwoche = kw.Week;
                 
 
